@@ -1,0 +1,76 @@
+namespace LyncClientState {
+    using Microsoft.Lync.Model;
+    using System;
+    using System.IO;
+
+    internal class Program {
+        static TextWriter tsw;
+        static int runSFBCheck()
+        {
+            ClientState _SFBState;
+
+            // Counts the remaining attempts. The loop decrements before testing, so a value of 1
+            // makes exactly one GetClient attempt.
+            int SleepTimer = 1;
+            _SFBState = ClientState.Invalid;
+            //***Loop No Service Check Routine*****
+            while ((SleepTimer = (SleepTimer - 1)) >= 0)
+            {
+                try
+                {
+                    LyncClient lyncClient = LyncClient.GetClient(false);
+
+                    // With no client returned, the state stays Invalid and prints -1.
+                    if (lyncClient != null)
+                    {
+                        _SFBState = (ClientState)lyncClient.State;
+                    }
+                }
+                catch (Exception exception)
+                {
+
+                    // The state stays Invalid here, so the switch below still appends "-1" and the
+                    // output reads "-2-1".
+                    Console.Out.Write("-2");
+                }
+
+            }
+
+            // Matches on the enum name, so any state not listed prints nothing.
+            switch (_SFBState.ToString())
+                    
+            {
+                case "SignedIn":
+                    Console.Out.Write("3"); break;
+                case "Initializing":
+                    Console.Out.Write("6"); break;
+                case "ShuttingDown":
+                    Console.Out.Write("5"); break;
+                case "SignedOut":
+                    Console.Out.Write("1"); break;
+                case "SigningIn":
+                    Console.Out.Write("2"); break;
+                case "SigningOut":
+                    Console.Out.Write("4"); break;
+                case "Uninitialized":
+                    Console.Out.Write("0"); break;
+                case "Invalid":
+                    Console.Out.Write("-1"); break;
+            }
+                
+
+            return 0;
+        }
+
+
+        static int Main(string[] args)
+        {
+
+            runSFBCheck();
+
+            
+            // The exit code is always 0; the state is reported only on stdout.
+            return 0;
+        }
+    }
+}
