@@ -29,9 +29,9 @@ namespace LyncClientState {
                 catch (Exception exception)
                 {
 
-                    // The state stays Invalid here, so the switch below still appends "-1" and the
-                    // output reads "-2-1".
+                    // The client could not be reached: "-2" is the whole output.
                     Console.Out.Write("-2");
+                    return 0;
                 }
 
             }
