@@ -23,10 +23,10 @@ namespace LyncClientState {
                     // With no client returned, the state stays Invalid and prints -1.
                     if (lyncClient != null)
                     {
-                        _SFBState = (ClientState)lyncClient.State;
+                        _SFBState = lyncClient.State;
                     }
                 }
-                catch (Exception exception)
+                catch (Exception)
                 {
 
                     // The client could not be reached: "-2" is the whole output.
