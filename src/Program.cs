@@ -11,10 +11,10 @@ namespace LyncClientState {
 
             // Counts the remaining attempts. The loop decrements before testing, so a value of 1
             // makes exactly one GetClient attempt.
-            int SleepTimer = 1;
+            int attemptsLeft = 1;
             _SFBState = ClientState.Invalid;
             //***Loop No Service Check Routine*****
-            while ((SleepTimer = (SleepTimer - 1)) >= 0)
+            while (--attemptsLeft >= 0)
             {
                 try
                 {
